@@ -1,261 +1,233 @@
 internal partial class Module1 {
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void ThrowModuleLoadException(string message, System.Exception innerException);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void ThrowModuleLoadException(string message);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void ValidateLanguageSupport();
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void RegisterModuleUninitializer(System.EventHandler handler);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void _cexit();
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void terminate();
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* pointers);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* ConstructString(std.u* self, std.u* other);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-    [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void DestroyString(std.u* self);
-    
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* GetStringChars(std.u* self);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe NativeCopyOps* ConstructCopyOps(NativeCopyOps* self, NativeCopyOps* other);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe NativeMoveOps* ConstructMoveOps(NativeMoveOps* self, NativeMoveOps* other);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-    [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void delete(void* memory);
-    
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void FreeArray(void* memory);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.exception* ConstructException(std.exception* self, std.exception* other);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void DestroyException(std.exception* self);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* GetExceptionMessage(std.exception* self);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.be* ConstructNativeObject(std.be* self, std.be* other);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* ConstructString(std.u* self, sbyte* text);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
-    
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-    [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* ConstructString(std.u* self);
-    
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-    [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte* GetStringCharAt(std.u* self, uint index);
-    
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-    [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void ResizeString(std.u* self, uint size);
     
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     public static extern unsafe void* AllocateArray(uint size);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* AssignString(std.u* self, std.u* other);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern int __CxxQueryExceptionSize();
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int __CxxDetectRethrow(void* exceptionPointers);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* storage, int rethrow);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buildObject);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe uint GetTextLength(sbyte* text);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe bool CompareValues(int* left, int* right);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern int GetNativeStatus();
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe bool IsStreamGood(std.ios_base* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int GetStreamState(std.ios_base* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int StreamFlags(std.ios_base* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int StreamFlags(std.ios_base* stream, int value);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.ay* ApplyStreamManipulator(std.ay* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* AssignString(std.u* self, sbyte* text);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void ResetString(std.u* self);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void SetStreamState(std.aw* stream, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.am* GetStreamBuffer(std.aw* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.ay* WriteDouble(std.ay* stream, double value);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.ay* FlushStream(std.ay* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int PutBufferChar(std.am* buffer, sbyte character);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void LockBuffer(std.am* buffer);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte GetFillChar(std.aw* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void UnlockBuffer(std.am* buffer);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.ay* GetTiedStream(std.aw* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe void FinishStreamOutput(std.ay* stream);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe int PutBufferChars(std.am* buffer, sbyte* text, int count);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern bool IsUncaughtException();
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* ConcatStrings(std.u* result, std.u* left, sbyte* right);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* ConcatStrings(std.u* result, std.u* left, std.u* right);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-    [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe uint GetStringLength(std.u* self);
-    
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-    [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* @new(uint size);
-    
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* AppendString(std.u* self, std.u* other);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* AppendString(std.u* self, sbyte* text);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern double fabs(double value);
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern unsafe std.u* ConcatStrings(std.u* result, sbyte* left, std.u* right);
 
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     public static extern unsafe void* _getFiberPtrId();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void _amsg_exit(int code);
 
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     public static extern void __security_init_cookie();
     
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     public static extern void Sleep(uint milliseconds);
     
@@ -607,6 +579,12 @@ internal partial class Module1 {
         return GetStringChars((std.u*)((byte*)error + 12));
     }
 
+    [System.STAThread]
+    internal static void Main()
+    {
+        WinMain();
+    }
+
     internal static int WinMain()
     {
         System.Windows.Forms.Application.Run((System.Windows.Forms.Form)new Prozor());
@@ -674,17 +652,17 @@ internal partial class Module1 {
     internal static unsafe void ClearDigits(DigitArray* digits)
     {
         *(int*)((byte*)digits + 4) = 0;
-        FreeArray((void*)*(int*)digits);
+        System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)digits)).Free();
     }
     
     internal static unsafe bool* GetDigitPointer(DigitArray* digits, int index)
     {
-        return (bool*)(*(int*)digits + index);
+        return (bool*)((byte*)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)digits)).AddrOfPinnedObject().ToPointer() + index);
     }
     
     internal static unsafe void FreeDigits(DigitArray* digits)
     {
-        FreeArray((void*)*(int*)digits);
+        System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)digits)).Free();
     }
     
     internal static unsafe SignedNumber* AssignSigned(SignedNumber* target, SignedNumber* source)
@@ -787,6 +765,248 @@ internal partial class Module1 {
     internal static unsafe double GetSignedMinValue(SignedNumber* number)
     {
         return 1 - IntegerPower(2, *(int*)((byte*)number + 40));
+    }
+
+    internal static unsafe void om(DigitArray* digits, int count)
+    {
+        byte[] storage = new byte[count];
+        int oldCount = GetDigitCount(digits);
+        for (int i = 0; i < count && i < oldCount; i++)
+        {
+            storage[i] = *(byte*)GetDigitPointer(digits, i);
+        }
+        if (*(int*)digits != 0)
+        {
+            FreeDigits(digits);
+        }
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(storage, System.Runtime.InteropServices.GCHandleType.Pinned);
+        *(int*)digits = (int)handle;
+        *(int*)((byte*)digits + 4) = count;
+    }
+
+    internal static unsafe void ov(DigitArray* target, DigitArray* source)
+    {
+        om(target, GetDigitCount(source));
+        for (int i = 0; i < GetDigitCount(source); i++)
+        {
+            *GetDigitPointer(target, i) = *GetDigitPointer(source, i);
+        }
+    }
+
+    internal static unsafe void nw(NeoznaceniBroj* number, long value)
+    {
+        for (int i = 0; i < *(int*)((byte*)number + 12); i++)
+        {
+            *GetDigitPointer((DigitArray*)((byte*)number + 4), i) = ((value >> System.Math.Min(i, 63)) & 1) != 0;
+        }
+    }
+
+    internal static unsafe long GetUnsignedBits(NeoznaceniBroj* number)
+    {
+        long value = 0;
+        for (int i = *(int*)((byte*)number + 12) - 1; i >= 0; i--)
+        {
+            value = (value << 1) | (*GetDigitPointer((DigitArray*)((byte*)number + 4), i) ? 1L : 0L);
+        }
+        return value;
+    }
+
+    internal static unsafe string GetDigitString(DigitArray* digits)
+    {
+        System.Text.StringBuilder text = new System.Text.StringBuilder();
+        for (int i = GetDigitCount(digits) - 1; i >= 0; i--)
+        {
+            text.Append(*GetDigitPointer(digits, i) ? '1' : '0');
+        }
+        return text.ToString();
+    }
+
+    internal static unsafe double pf(PotpuniKomplement* number)
+    {
+        int unused = 64 - *(int*)((byte*)number + 40);
+        return (GetUnsignedBits((NeoznaceniBroj*)((byte*)number + 28)) << unused) >> unused;
+    }
+
+    internal static unsafe void pg(PotpuniKomplement* number, int value)
+    {
+        nw((NeoznaceniBroj*)((byte*)number + 28), value);
+    }
+
+    internal static unsafe void qp(SignedNumber* number)
+    {
+        DestroyString((std.u*)number);
+        FreeDigits((DigitArray*)((byte*)number + 32));
+        FreeDigits((DigitArray*)((byte*)number + 44));
+    }
+
+    internal static unsafe SignedNumber* CreateSigned(int bits)
+    {
+        SignedNumber* number = (SignedNumber*)@new(52);
+        ConstructString((std.u*)number);
+        *(long*)((byte*)number + 32) = 0;
+        *(long*)((byte*)number + 44) = 0;
+        SetUnsignedValue((NeoznaceniBroj*)((byte*)number + 28), bits - 1);
+        om((DigitArray*)((byte*)number + 44), 1);
+        return number;
+    }
+
+    internal static unsafe PotpuniKomplement* CreateComplement(int bits)
+    {
+        PotpuniKomplement* number = (PotpuniKomplement*)@new(44);
+        ConstructString((std.u*)number);
+        *(long*)((byte*)number + 32) = 0;
+        SetUnsignedValue((NeoznaceniBroj*)((byte*)number + 28), bits);
+        return number;
+    }
+
+    internal static unsafe void* DeleteComplement(PotpuniKomplement* number, uint flags)
+    {
+        DestroyString((std.u*)number);
+        FreeDigits((DigitArray*)((byte*)number + 32));
+        if ((flags & 1) != 0)
+        {
+            delete((void*)number);
+        }
+        return (void*)number;
+    }
+
+    internal static unsafe void SetSignedValue(SignedNumber* number, long value)
+    {
+        nw((NeoznaceniBroj*)((byte*)number + 28), System.Math.Abs(value));
+        *GetDigitPointer((DigitArray*)((byte*)number + 44), 0) = value < 0;
+    }
+
+    internal static unsafe long GetSignedValue(SignedNumber* number)
+    {
+        long magnitude = GetUnsignedBits((NeoznaceniBroj*)((byte*)number + 28));
+        return *GetDigitPointer((DigitArray*)((byte*)number + 44), 0) ? -magnitude : magnitude;
+    }
+
+    internal static string Bits(long value, int width)
+    {
+        return System.Convert.ToString(value, 2).PadLeft(64, value < 0 ? '1' : '0').Substring(64 - width);
+    }
+
+    internal static unsafe void WriteSteps(std.u* steps, string text)
+    {
+        ResizeString(steps, (uint)text.Length);
+        for (int i = 0; i < text.Length; i++)
+        {
+            *GetStringCharAt(steps, (uint)i) = (sbyte)text[i];
+        }
+    }
+
+    internal static unsafe void MultiplySigned(SignedNumber* result, SignedNumber* a, SignedNumber* b)
+    {
+        int n = *(int*)((byte*)a + 40);
+        long m = System.Math.Abs(GetSignedValue(a));
+        long p = System.Math.Abs(GetSignedValue(b));
+        long accumulator = 0;
+        long carry = 0;
+        System.Text.StringBuilder steps = new System.Text.StringBuilder();
+        void Row(string comment) => steps.Append(Bits(m, n) + " " + carry + " " + Bits(accumulator, n) + " " + Bits(p, n) + " " + comment + "\n");
+        Row("Pocetak: M = |A|, P = |B|, C = 0, A = 0");
+        for (int i = 0; i < n; i++)
+        {
+            if ((p & 1) != 0)
+            {
+                accumulator += m;
+                carry = accumulator >> n;
+                accumulator &= (1L << n) - 1;
+                Row("P0 = 1: C,A = A + M");
+            }
+            p = (p >> 1) | ((accumulator & 1) << (n - 1));
+            accumulator = (accumulator >> 1) | (carry << (n - 1));
+            carry = 0;
+            Row("Pomeranje C,A,P udesno");
+        }
+        SetUnsignedValue((NeoznaceniBroj*)((byte*)result + 28), 2 * n);
+        long product = (accumulator << n) | p;
+        SetSignedValue(result, (GetSignedValue(a) < 0) != (GetSignedValue(b) < 0) ? -product : product);
+        WriteSteps((std.u*)result, steps.ToString());
+    }
+
+    internal static unsafe void DivideSigned(SignedNumber* result, SignedNumber* a, SignedNumber* b, bool modulo)
+    {
+        int n = *(int*)((byte*)a + 40);
+        long m = System.Math.Abs(GetSignedValue(b));
+        long p = System.Math.Abs(GetSignedValue(a));
+        long accumulator = 0;
+        System.Text.StringBuilder steps = new System.Text.StringBuilder();
+        void Row(string comment) => steps.Append(Bits(m, n + 1) + " " + Bits(accumulator, n + 1) + " " + Bits(p, n) + " " + comment + "\n");
+        Row("Pocetak: M = |B|, A = 0, P = |A|");
+        for (int i = 0; i < n; i++)
+        {
+            accumulator = (accumulator << 1) | (p >> (n - 1));
+            p = (p << 1) & ((1L << n) - 1);
+            Row("Pomeranje A,P ulevo");
+            accumulator -= m;
+            Row("A = A - M");
+            if (accumulator >= 0)
+            {
+                p |= 1;
+                Row("A >= 0: P0 = 1");
+            }
+            else
+            {
+                accumulator += m;
+                Row("A < 0: P0 = 0, A = A + M");
+            }
+        }
+        bool negativeDividend = GetSignedValue(a) < 0;
+        SetUnsignedValue((NeoznaceniBroj*)((byte*)result + 28), n);
+        if (modulo)
+        {
+            SetSignedValue(result, negativeDividend ? -accumulator : accumulator);
+        }
+        else
+        {
+            SetSignedValue(result, negativeDividend != (GetSignedValue(b) < 0) ? -p : p);
+        }
+        WriteSteps((std.u*)result, steps.ToString());
+    }
+
+    internal static unsafe void DivideComplement(PotpuniKomplement* result, PotpuniKomplement* a, PotpuniKomplement* b, bool modulo)
+    {
+        int n = GetComplementLength(a);
+        long dividend = (long)pf(a);
+        long m = (long)pf(b);
+        long accumulator = dividend >> 63;
+        long p = dividend & ((1L << n) - 1);
+        System.Text.StringBuilder steps = new System.Text.StringBuilder();
+        void Row(string comment) => steps.Append(Bits(m, n) + " " + Bits(accumulator, n) + " " + Bits(p, n) + " " + comment + "\n");
+        Row("Pocetak: A,P = A na 2n bita, M = B");
+        for (int i = 0; i < n; i++)
+        {
+            accumulator = (accumulator << 1) | (p >> (n - 1));
+            p = (p << 1) & ((1L << n) - 1);
+            Row("Pomeranje A,P ulevo");
+            long previous = accumulator;
+            if ((m < 0) == (accumulator < 0))
+            {
+                accumulator -= m;
+                Row("M i A istog znaka: A = A - M");
+            }
+            else
+            {
+                accumulator += m;
+                Row("M i A razlicitog znaka: A = A + M");
+            }
+            // "A = 0 and P = 0": P's bits that still hold the dividend, above the i + 1 quotient bits.
+            if ((accumulator < 0) == (previous < 0) || (accumulator == 0 && p >> (i + 1) == 0))
+            {
+                p |= 1;
+                Row("Uspesno: P0 = 1");
+            }
+            else
+            {
+                accumulator = previous;
+                Row("Neuspesno: P0 = 0, A se restaurira");
+            }
+        }
+        SetUnsignedValue((NeoznaceniBroj*)((byte*)result + 28), n);
+        pg(result, (int)(modulo ? accumulator : (dividend < 0) != (m < 0) ? -p : p));
+        WriteSteps((std.u*)result, steps.ToString());
     }
 
     [System.Runtime.CompilerServices.FixedAddressValueType]

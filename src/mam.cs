@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualC;
@@ -60,6 +61,38 @@ partial class Prozor : Form
 	private int Vel;
 	private int BrojacIspisa;
 
+	public unsafe Prozor()
+	{
+		this.A_ZAp = Module1.CreateSigned(8);
+		this.B_ZAp = Module1.CreateSigned(8);
+		this.Rezultat_ZAp = Module1.CreateSigned(8);
+		this.A_PK = Module1.CreateComplement(8);
+		this.B_PK = Module1.CreateComplement(8);
+		this.Rezultat_PK = Module1.CreateComplement(8);
+		this.ZAp = true;
+		this.CelokupanIspis = true;
+		this.Vel = 8;
+		this.PostupakZaPrikaz = new StringCollection();
+		this.Init();
+	}
+
+	private unsafe void Clear()
+	{
+		// Mono's Application.Exit disposes the window a second time.
+		if (this.A_ZAp == null)
+		{
+			return;
+		}
+		Module1.DeleteSigned(this.A_ZAp, 1);
+		Module1.DeleteSigned(this.B_ZAp, 1);
+		Module1.DeleteSigned(this.Rezultat_ZAp, 1);
+		Module1.DeleteComplement(this.A_PK, 1);
+		Module1.DeleteComplement(this.B_PK, 1);
+		Module1.DeleteComplement(this.Rezultat_PK, 1);
+		this.A_ZAp = this.B_ZAp = this.Rezultat_ZAp = null;
+		this.A_PK = this.B_PK = this.Rezultat_PK = null;
+	}
+
 	private void OslobodiResurse()
 	{
 		this.Clear();
@@ -68,7 +101,7 @@ partial class Prozor : Form
 	private unsafe string Konvertuj(std.u* t)
 	{
 		int num;
-		int num2 = (int)Module1.se(t);
+		int num2 = (int)Module1.GetStringLength(t);
 		StringBuilder stringBuilder = new StringBuilder(num2 << 1);
 		stringBuilder.Length = num2;
 		num = 0;
@@ -76,7 +109,7 @@ partial class Prozor : Form
 		{
 			do
 			{
-				sbyte* znak = Module1.rf(t, (uint)num);
+				sbyte* znak = Module1.GetStringCharAt(t, (uint)num);
 				stringBuilder[num] = (char)(*znak);
 				num++;
 			}
@@ -317,6 +350,83 @@ partial class Prozor : Form
 		this.Pr(this.PostupakZaPrikaz);
 	}
 
+	private unsafe void IzvrsiOperaciju_Clicked(object sender, EventArgs e)
+	{
+		long a;
+		long b;
+		string greska = this.Proveri(this.A, "A", out a);
+		string greskaB = this.Proveri(this.B, "B", out b);
+		if (greska == null)
+		{
+			greska = greskaB;
+		}
+		if (greska == null && b == 0 && !this.Mnozenje.Checked)
+		{
+			greska = "Deljenje nulom nije dozvoljeno.";
+		}
+		if (greska != null)
+		{
+			this.Info.Text = greska;
+			return;
+		}
+		string postupak;
+		if (this.ZAp)
+		{
+			Module1.SetSignedValue(this.A_ZAp, a);
+			Module1.SetSignedValue(this.B_ZAp, b);
+			if (this.Mnozenje.Checked)
+			{
+				Module1.MultiplySigned(this.Rezultat_ZAp, this.A_ZAp, this.B_ZAp);
+			}
+			else
+			{
+				Module1.DivideSigned(this.Rezultat_ZAp, this.A_ZAp, this.B_ZAp, this.Moduo.Checked);
+			}
+			this.Info.Text = "A = " + this.Opis(this.A_ZAp) + "\nB = " + this.Opis(this.B_ZAp) + "\nA " + this.IzvrsiOperaciju.Text + " B = " + this.Opis(this.Rezultat_ZAp);
+			postupak = this.Konvertuj((std.u*)this.Rezultat_ZAp);
+		}
+		else
+		{
+			Module1.pg(this.A_PK, (int)a);
+			Module1.pg(this.B_PK, (int)b);
+			Module1.DivideComplement(this.Rezultat_PK, this.A_PK, this.B_PK, this.Moduo.Checked);
+			this.Info.Text = "A = " + this.Opis(this.A_PK) + "\nB = " + this.Opis(this.B_PK) + "\nA " + this.IzvrsiOperaciju.Text + " B = " + this.Opis(this.Rezultat_PK);
+			postupak = this.Konvertuj((std.u*)this.Rezultat_PK);
+		}
+		this.PripremiIspis(this.PostupakZaPrikaz, postupak);
+		this.BrojacIspisa = 0;
+		this.Prikaz.Clear();
+		this.DodajKolone();
+		this.Sledeca.Enabled = !this.CelokupanIspis;
+		this.Pr(this.PostupakZaPrikaz);
+		this.IzvrsiOperaciju.Enabled = false;
+	}
+
+	private unsafe string Proveri(TextBox polje, string ime, out long broj)
+	{
+		double min = this.ZAp ? Module1.GetSignedMinValue(this.A_ZAp) : Module1.GetComplementMinValue(this.A_PK);
+		double max = this.ZAp ? Module1.GetSignedMaxValue(this.A_ZAp) : Module1.GetComplementMaxValue(this.A_PK);
+		if (!long.TryParse(polje.Text, out broj))
+		{
+			return polje.Text.Trim() == "" ? "Broj " + ime + " nije unet." : "Broj " + ime + " nije ceo broj.";
+		}
+		if (broj < min || broj > max)
+		{
+			return "Broj " + ime + " mora biti izmedju " + min + " i " + max + ".";
+		}
+		return null;
+	}
+
+	private unsafe string Opis(SignedNumber* broj)
+	{
+		return Module1.GetDigitString((DigitArray*)((byte*)broj + 44)) + Module1.GetDigitString((DigitArray*)((byte*)broj + 32)) + " (" + Module1.GetSignedValue(broj) + ")";
+	}
+
+	private unsafe string Opis(PotpuniKomplement* broj)
+	{
+		return Module1.GetDigitString((DigitArray*)((byte*)broj + 32)) + " (" + Module1.pf(broj) + ")";
+	}
+
 	private void Izlaz_Clicked(object sender, EventArgs e)
 	{
 		Application.Exit();
@@ -383,6 +493,31 @@ partial class Prozor : Form
 		{
 			return;
 		}
+		this.IzvrsiOperaciju.Enabled = true;
+		this.Prikaz.Clear();
+		this.DodajKolone();
+	}
+
+	private unsafe void PromenaVelicine(object sender, EventArgs e)
+	{
+		MenuItem stavka = (MenuItem)sender;
+		if (stavka.Checked)
+		{
+			return;
+		}
+		this._4Bita.Checked = false;
+		this._8Bita.Checked = false;
+		this._16Bita.Checked = false;
+		this._32Bita.Checked = false;
+		stavka.Checked = true;
+		this.Vel = int.Parse(stavka.Text.Split(' ')[0]);
+		Module1.SetUnsignedValue((NeoznaceniBroj*)((byte*)this.A_ZAp + 28), this.Vel - 1);
+		Module1.SetUnsignedValue((NeoznaceniBroj*)((byte*)this.B_ZAp + 28), this.Vel - 1);
+		Module1.SetUnsignedValue((NeoznaceniBroj*)((byte*)this.Rezultat_ZAp + 28), this.Vel - 1);
+		Module1.SetComplementLength(this.A_PK, this.Vel);
+		Module1.SetComplementLength(this.B_PK, this.Vel);
+		Module1.SetComplementLength(this.Rezultat_PK, this.Vel);
+		this.OInfo();
 		this.IzvrsiOperaciju.Enabled = true;
 		this.Prikaz.Clear();
 		this.DodajKolone();
@@ -569,4 +704,24 @@ internal struct NativeMoveOps
 	{
 		Module1.qz(target, source);
 	}
+}
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct DigitArray
+{
+}
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 16)]
+internal struct NeoznaceniBroj
+{
+}
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 52)]
+internal struct SignedNumber
+{
+}
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 44)]
+internal struct PotpuniKomplement
+{
 }

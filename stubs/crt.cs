@@ -1,0 +1,128 @@
+// Stand-in for the Visual C++ mixed-mode start-up and exit code (the CRT, msvcm80): the types,
+// fields and members that src/1.cs's module start-up uses, with the CRT's initial values and the
+// least body that keeps its callers consistent. This build has no native initializers, and no job
+// runs this code. qy and qz are the compiler's copy and move of the native structs.
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+
+namespace b
+{
+	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+	internal struct LanguageSupport { }
+
+	internal class Progress
+	{
+		internal enum State { Uninitialized }
+	}
+
+	internal class ThisModule { }
+}
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct NativeCell { }
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct GcHandleSlot { }
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct _EXCEPTION_POINTERS { }
+
+[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
+internal struct _s__ThrowInfo { }
+
+internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }
+
+internal partial class Module1
+{
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
+	internal static __enative_startup_state __native_startup_state;
+	internal static bool es;
+	internal static bool eu;
+	internal static bool et;
+	internal static bool fd;
+	internal static int ev;
+	internal static unsafe delegate*<void>* fl;
+	internal static unsafe delegate*<void>* fk;
+	internal static uint fj;
+
+	internal static bool lh()
+	{
+		return false;
+	}
+
+	internal static bool li()
+	{
+		return false;
+	}
+
+	internal static void ll()
+	{
+	}
+
+	internal static unsafe void lz(b.LanguageSupport* support)
+	{
+		ll();
+		et = true;
+	}
+
+	internal static unsafe void mc()
+	{
+		ShutdownNativeRuntime(null);
+	}
+
+	internal static void ms()
+	{
+	}
+
+	internal static bool mo()
+	{
+		return true;
+	}
+
+	internal static void mn()
+	{
+	}
+
+	internal static unsafe void na(GcHandleSlot* slot, object value)
+	{
+		*(int*)slot = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(value);
+	}
+
+	internal static unsafe void _app_exit_callback()
+	{
+		RunExitList(__onexitbegin_app_domain, __onexitend_app_domain);
+	}
+
+	internal static unsafe void _exit_callback()
+	{
+		RunExitList(fl, fk);
+	}
+
+	private static unsafe void RunExitList(delegate*<void>* begin, delegate*<void>* end)
+	{
+		while (end > begin)
+		{
+			(*--end)();
+		}
+	}
+
+	internal static unsafe void _atexit_m_appdomain(delegate*<void> function)
+	{
+		if (__onexitbegin_app_domain == null)
+		{
+			_initatexit_app_domain();
+		}
+		*__onexitend_app_domain++ = function;
+	}
+
+	internal static unsafe void qy(NativeCopyOps* target, NativeCopyOps* source)
+	{
+		*target = *source;
+	}
+
+	internal static unsafe void qz(NativeMoveOps* target, NativeMoveOps* source)
+	{
+		*target = *source;
+	}
+}
