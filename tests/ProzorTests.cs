@@ -164,10 +164,10 @@ public class ProzorTests : IDisposable
         Assert.Equal("Broj A nije ceo broj.", Izracunaj("abc", "1"));
         Assert.Equal("Broj B nije unet.", Izracunaj("1", ""));
         Assert.Equal("Broj A mora biti izmedju -127 i 127.", Izracunaj("200", "1"));
-        Assert.Equal(0, Prikaz.Items.Count);
+        Assert.Empty(Prikaz.Items);
         Klik("Deljenje");
         Assert.Equal("Deljenje nulom nije dozvoljeno.", Izracunaj("5", "0"));
-        Assert.Equal(0, Prikaz.Items.Count);
+        Assert.Empty(Prikaz.Items);
         Assert.True(Polje<Button>("IzvrsiOperaciju").Enabled);
     }
 
@@ -176,7 +176,7 @@ public class ProzorTests : IDisposable
     {
         Klik("Koraci");
         Izracunaj("7", "-3");
-        Assert.Equal(1, Prikaz.Items.Count);
+        Assert.Single(Prikaz.Items);
         Button sledeca = Polje<Button>("Sledeca");
         for (int red = 2; red < 10; red++)
         {
