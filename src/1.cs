@@ -795,7 +795,7 @@ internal partial class Module1 {
 
     internal static unsafe void nw(NeoznaceniBroj* number, long value)
     {
-        for (int i = 0; i < *(int*)((byte*)number + 12); i++)
+        for (int i = 0; i < GetUnsignedValue(number); i++)
         {
             *GetDigitPointer((DigitArray*)((byte*)number + 4), i) = ((value >> System.Math.Min(i, 63)) & 1) != 0;
         }
@@ -804,7 +804,7 @@ internal partial class Module1 {
     internal static unsafe long GetUnsignedBits(NeoznaceniBroj* number)
     {
         long value = 0;
-        for (int i = *(int*)((byte*)number + 12) - 1; i >= 0; i--)
+        for (int i = GetUnsignedValue(number) - 1; i >= 0; i--)
         {
             value = (value << 1) | (*GetDigitPointer((DigitArray*)((byte*)number + 4), i) ? 1L : 0L);
         }
@@ -823,7 +823,7 @@ internal partial class Module1 {
 
     internal static unsafe double pf(PotpuniKomplement* number)
     {
-        int unused = 64 - *(int*)((byte*)number + 40);
+        int unused = 64 - GetComplementLength(number);
         return (GetUnsignedBits((NeoznaceniBroj*)((byte*)number + 28)) << unused) >> unused;
     }
 
