@@ -1,5 +1,5 @@
 // Stand-in for the Visual C++ mixed-mode start-up and exit code (the CRT, msvcm80): the types,
-// fields and members that src/1.cs's module start-up uses, with the CRT's initial values and the
+// fields and members that src/Module1.cs's module start-up uses, with the CRT's initial values and the
 // least body that keeps its callers consistent. This build has no native initializers, and no job
 // runs this code. qy and qz are the compiler's copy and move of the native structs.
 using System.Runtime.CompilerServices;
