@@ -596,13 +596,13 @@ internal partial class Module1 {
         return IntegerPower(_X, _Y);
     }
     
-    internal static unsafe void SetUnsignedValue(NeoznaceniBroj* number, int value)
+    internal static unsafe void SetUnsignedLength(NeoznaceniBroj* number, int value)
     {
-        om((DigitArray*)((byte*)number + 4), value);
+        ResizeDigits((DigitArray*)((byte*)number + 4), value);
         *(int*)((byte*)number + 12) = value;
     }
     
-    internal static unsafe int GetUnsignedValue(NeoznaceniBroj* number)
+    internal static unsafe int GetUnsignedLength(NeoznaceniBroj* number)
     {
         return *(int*)((byte*)number + 12);
     }
@@ -670,9 +670,9 @@ internal partial class Module1 {
         AssignString((std.u*)target, (std.u*)source);
         NeoznaceniBroj* targetMagnitude = (NeoznaceniBroj*)((byte*)target + 28);
         NeoznaceniBroj* sourceMagnitude = (NeoznaceniBroj*)((byte*)source + 28);
-        ov((DigitArray*)((byte*)targetMagnitude + 4), (DigitArray*)((byte*)sourceMagnitude + 4));
+        CopyDigits((DigitArray*)((byte*)targetMagnitude + 4), (DigitArray*)((byte*)sourceMagnitude + 4));
         *(int*)((byte*)targetMagnitude + 12) = *(int*)((byte*)sourceMagnitude + 12);
-        ov((DigitArray*)((byte*)target + 44), (DigitArray*)((byte*)source + 44));
+        CopyDigits((DigitArray*)((byte*)target + 44), (DigitArray*)((byte*)source + 44));
         return target;
     }
     
@@ -681,14 +681,14 @@ internal partial class Module1 {
         AssignString((std.u*)target, (std.u*)source);
         NeoznaceniBroj* targetMagnitude = (NeoznaceniBroj*)((byte*)target + 28);
         NeoznaceniBroj* sourceMagnitude = (NeoznaceniBroj*)((byte*)source + 28);
-        ov((DigitArray*)((byte*)targetMagnitude + 4), (DigitArray*)((byte*)sourceMagnitude + 4));
+        CopyDigits((DigitArray*)((byte*)targetMagnitude + 4), (DigitArray*)((byte*)sourceMagnitude + 4));
         *(int*)((byte*)targetMagnitude + 12) = *(int*)((byte*)sourceMagnitude + 12);
         return target;
     }
     
     internal static unsafe NeoznaceniBroj* AssignUnsigned(NeoznaceniBroj* target, NeoznaceniBroj* source)
     {
-        ov((DigitArray*)((byte*)target + 4), (DigitArray*)((byte*)source + 4));
+        CopyDigits((DigitArray*)((byte*)target + 4), (DigitArray*)((byte*)source + 4));
         *(int*)((byte*)target + 12) = *(int*)((byte*)source + 12);
         return target;
     }
@@ -706,17 +706,17 @@ internal partial class Module1 {
             if (length < currentLength)
             {
                 NeoznaceniBroj* magnitude = (NeoznaceniBroj*)((byte*)number + 28);
-                om((DigitArray*)((byte*)magnitude + 4), length);
+                ResizeDigits((DigitArray*)((byte*)magnitude + 4), length);
                 *(int*)((byte*)magnitude + 12) = length;
             }
             else
             {
-                int value = (int)pf(number);
+                int value = (int)GetComplementValue(number);
                 NeoznaceniBroj* magnitude = (NeoznaceniBroj*)((byte*)number + 28);
-                om((DigitArray*)((byte*)magnitude + 4), length);
+                ResizeDigits((DigitArray*)((byte*)magnitude + 4), length);
                 *(int*)((byte*)magnitude + 12) = length;
-                nw((NeoznaceniBroj*)((byte*)number + 28), 0);
-                pg(number, value);
+                SetUnsignedBits((NeoznaceniBroj*)((byte*)number + 28), 0);
+                SetComplementValue(number, value);
             }
         }
     }
@@ -739,7 +739,7 @@ internal partial class Module1 {
 
     internal static unsafe void* DeleteSigned(SignedNumber* number, uint flags)
     {
-        qp(number);
+        DestroySigned(number);
         if ((flags & 1) != 0)
         {
             delete((void*)number);
@@ -767,7 +767,7 @@ internal partial class Module1 {
         return 1 - IntegerPower(2, *(int*)((byte*)number + 40));
     }
 
-    internal static unsafe void om(DigitArray* digits, int count)
+    internal static unsafe void ResizeDigits(DigitArray* digits, int count)
     {
         byte[] storage = new byte[count];
         int oldCount = GetDigitCount(digits);
@@ -784,18 +784,18 @@ internal partial class Module1 {
         *(int*)((byte*)digits + 4) = count;
     }
 
-    internal static unsafe void ov(DigitArray* target, DigitArray* source)
+    internal static unsafe void CopyDigits(DigitArray* target, DigitArray* source)
     {
-        om(target, GetDigitCount(source));
+        ResizeDigits(target, GetDigitCount(source));
         for (int i = 0; i < GetDigitCount(source); i++)
         {
             *GetDigitPointer(target, i) = *GetDigitPointer(source, i);
         }
     }
 
-    internal static unsafe void nw(NeoznaceniBroj* number, long value)
+    internal static unsafe void SetUnsignedBits(NeoznaceniBroj* number, long value)
     {
-        for (int i = 0; i < GetUnsignedValue(number); i++)
+        for (int i = 0; i < GetUnsignedLength(number); i++)
         {
             *GetDigitPointer((DigitArray*)((byte*)number + 4), i) = ((value >> System.Math.Min(i, 63)) & 1) != 0;
         }
@@ -804,7 +804,7 @@ internal partial class Module1 {
     internal static unsafe long GetUnsignedBits(NeoznaceniBroj* number)
     {
         long value = 0;
-        for (int i = GetUnsignedValue(number) - 1; i >= 0; i--)
+        for (int i = GetUnsignedLength(number) - 1; i >= 0; i--)
         {
             value = (value << 1) | (*GetDigitPointer((DigitArray*)((byte*)number + 4), i) ? 1L : 0L);
         }
@@ -821,18 +821,18 @@ internal partial class Module1 {
         return text.ToString();
     }
 
-    internal static unsafe double pf(PotpuniKomplement* number)
+    internal static unsafe double GetComplementValue(PotpuniKomplement* number)
     {
         int unused = 64 - GetComplementLength(number);
         return (GetUnsignedBits((NeoznaceniBroj*)((byte*)number + 28)) << unused) >> unused;
     }
 
-    internal static unsafe void pg(PotpuniKomplement* number, int value)
+    internal static unsafe void SetComplementValue(PotpuniKomplement* number, int value)
     {
-        nw((NeoznaceniBroj*)((byte*)number + 28), value);
+        SetUnsignedBits((NeoznaceniBroj*)((byte*)number + 28), value);
     }
 
-    internal static unsafe void qp(SignedNumber* number)
+    internal static unsafe void DestroySigned(SignedNumber* number)
     {
         DestroyString((std.u*)number);
         FreeDigits((DigitArray*)((byte*)number + 32));
@@ -845,8 +845,8 @@ internal partial class Module1 {
         ConstructString((std.u*)number);
         *(long*)((byte*)number + 32) = 0;
         *(long*)((byte*)number + 44) = 0;
-        SetUnsignedValue((NeoznaceniBroj*)((byte*)number + 28), bits - 1);
-        om((DigitArray*)((byte*)number + 44), 1);
+        SetUnsignedLength((NeoznaceniBroj*)((byte*)number + 28), bits - 1);
+        ResizeDigits((DigitArray*)((byte*)number + 44), 1);
         return number;
     }
 
@@ -855,7 +855,7 @@ internal partial class Module1 {
         PotpuniKomplement* number = (PotpuniKomplement*)@new(44);
         ConstructString((std.u*)number);
         *(long*)((byte*)number + 32) = 0;
-        SetUnsignedValue((NeoznaceniBroj*)((byte*)number + 28), bits);
+        SetUnsignedLength((NeoznaceniBroj*)((byte*)number + 28), bits);
         return number;
     }
 
@@ -872,7 +872,7 @@ internal partial class Module1 {
 
     internal static unsafe void SetSignedValue(SignedNumber* number, long value)
     {
-        nw((NeoznaceniBroj*)((byte*)number + 28), System.Math.Abs(value));
+        SetUnsignedBits((NeoznaceniBroj*)((byte*)number + 28), System.Math.Abs(value));
         *GetDigitPointer((DigitArray*)((byte*)number + 44), 0) = value < 0;
     }
 
@@ -920,7 +920,7 @@ internal partial class Module1 {
             carry = 0;
             Row("Pomeranje C,A,P udesno");
         }
-        SetUnsignedValue((NeoznaceniBroj*)((byte*)result + 28), 2 * n);
+        SetUnsignedLength((NeoznaceniBroj*)((byte*)result + 28), 2 * n);
         long product = (accumulator << n) | p;
         SetSignedValue(result, (GetSignedValue(a) < 0) != (GetSignedValue(b) < 0) ? -product : product);
         WriteSteps((std.u*)result, steps.ToString());
@@ -954,7 +954,7 @@ internal partial class Module1 {
             }
         }
         bool negativeDividend = GetSignedValue(a) < 0;
-        SetUnsignedValue((NeoznaceniBroj*)((byte*)result + 28), n);
+        SetUnsignedLength((NeoznaceniBroj*)((byte*)result + 28), n);
         if (modulo)
         {
             SetSignedValue(result, negativeDividend ? -accumulator : accumulator);
@@ -969,8 +969,8 @@ internal partial class Module1 {
     internal static unsafe void DivideComplement(PotpuniKomplement* result, PotpuniKomplement* a, PotpuniKomplement* b, bool modulo)
     {
         int n = GetComplementLength(a);
-        long dividend = (long)pf(a);
-        long m = (long)pf(b);
+        long dividend = (long)GetComplementValue(a);
+        long m = (long)GetComplementValue(b);
         long accumulator = dividend >> 63;
         long p = dividend & ((1L << n) - 1);
         System.Text.StringBuilder steps = new System.Text.StringBuilder();
@@ -1004,8 +1004,8 @@ internal partial class Module1 {
                 Row("Neuspesno: P0 = 0, A se restaurira");
             }
         }
-        SetUnsignedValue((NeoznaceniBroj*)((byte*)result + 28), n);
-        pg(result, (int)(modulo ? accumulator : (dividend < 0) != (m < 0) ? -p : p));
+        SetUnsignedLength((NeoznaceniBroj*)((byte*)result + 28), n);
+        SetComplementValue(result, (int)(modulo ? accumulator : (dividend < 0) != (m < 0) ? -p : p));
         WriteSteps((std.u*)result, steps.ToString());
     }
 

@@ -387,8 +387,8 @@ partial class Prozor : Form
 		}
 		else
 		{
-			Module1.pg(this.A_PK, (int)a);
-			Module1.pg(this.B_PK, (int)b);
+			Module1.SetComplementValue(this.A_PK, (int)a);
+			Module1.SetComplementValue(this.B_PK, (int)b);
 			Module1.DivideComplement(this.Rezultat_PK, this.A_PK, this.B_PK, this.Moduo.Checked);
 			this.Info.Text = "A = " + this.Opis(this.A_PK) + "\nB = " + this.Opis(this.B_PK) + "\nA " + this.IzvrsiOperaciju.Text + " B = " + this.Opis(this.Rezultat_PK);
 			postupak = this.Konvertuj((std.u*)this.Rezultat_PK);
@@ -424,7 +424,7 @@ partial class Prozor : Form
 
 	private unsafe string Opis(PotpuniKomplement* broj)
 	{
-		return Module1.GetDigitString((DigitArray*)((byte*)broj + 32)) + " (" + Module1.pf(broj) + ")";
+		return Module1.GetDigitString((DigitArray*)((byte*)broj + 32)) + " (" + Module1.GetComplementValue(broj) + ")";
 	}
 
 	private void Izlaz_Clicked(object sender, EventArgs e)
@@ -511,9 +511,9 @@ partial class Prozor : Form
 		this._32Bita.Checked = false;
 		stavka.Checked = true;
 		this.Vel = int.Parse(stavka.Text.Split(' ')[0]);
-		Module1.SetUnsignedValue((NeoznaceniBroj*)((byte*)this.A_ZAp + 28), this.Vel - 1);
-		Module1.SetUnsignedValue((NeoznaceniBroj*)((byte*)this.B_ZAp + 28), this.Vel - 1);
-		Module1.SetUnsignedValue((NeoznaceniBroj*)((byte*)this.Rezultat_ZAp + 28), this.Vel - 1);
+		Module1.SetUnsignedLength((NeoznaceniBroj*)((byte*)this.A_ZAp + 28), this.Vel - 1);
+		Module1.SetUnsignedLength((NeoznaceniBroj*)((byte*)this.B_ZAp + 28), this.Vel - 1);
+		Module1.SetUnsignedLength((NeoznaceniBroj*)((byte*)this.Rezultat_ZAp + 28), this.Vel - 1);
 		Module1.SetComplementLength(this.A_PK, this.Vel);
 		Module1.SetComplementLength(this.B_PK, this.Vel);
 		Module1.SetComplementLength(this.Rezultat_PK, this.Vel);
@@ -693,7 +693,7 @@ internal struct NativeCopyOps
 {
 	public unsafe static void CopyFrom(NativeCopyOps* target, NativeCopyOps* source)
 	{
-		Module1.qy(target, source);
+		Module1.AssignCopyOps(target, source);
 	}
 }
 
@@ -702,7 +702,7 @@ internal struct NativeMoveOps
 {
 	public unsafe static void MoveFrom(NativeMoveOps* target, NativeMoveOps* source)
 	{
-		Module1.qz(target, source);
+		Module1.AssignMoveOps(target, source);
 	}
 }
 

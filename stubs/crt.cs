@@ -1,7 +1,8 @@
 // Stand-in for the Visual C++ mixed-mode start-up and exit code (the CRT, msvcm80): the types,
-// fields and members that src/Module1.cs's module start-up uses, with the CRT's initial values and the
-// least body that keeps its callers consistent. This build has no native initializers, and no job
-// runs this code. qy and qz are the compiler's copy and move of the native structs.
+// fields and members that src/Module1.cs's module start-up uses, with the CRT's initial values and
+// the least body that keeps its callers consistent. This build has no native initializers, and no
+// job runs this code. AssignCopyOps and AssignMoveOps are the compiler's copy and move of the
+// native structs.
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 
@@ -116,12 +117,12 @@ internal partial class Module1
 		*__onexitend_app_domain++ = function;
 	}
 
-	internal static unsafe void qy(NativeCopyOps* target, NativeCopyOps* source)
+	internal static unsafe void AssignCopyOps(NativeCopyOps* target, NativeCopyOps* source)
 	{
 		*target = *source;
 	}
 
-	internal static unsafe void qz(NativeMoveOps* target, NativeMoveOps* source)
+	internal static unsafe void AssignMoveOps(NativeMoveOps* target, NativeMoveOps* source)
 	{
 		*target = *source;
 	}

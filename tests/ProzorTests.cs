@@ -103,9 +103,9 @@ public class ProzorTests : IDisposable
     public unsafe void ComplementKeepsItsValueWhenItGrows()
     {
         PotpuniKomplement* broj = Module1.CreateComplement(4);
-        Module1.pg(broj, -5);
+        Module1.SetComplementValue(broj, -5);
         Module1.SetComplementLength(broj, 16);
-        Assert.Equal(-5, Module1.pf(broj));
+        Assert.Equal(-5, Module1.GetComplementValue(broj));
         Module1.DeleteComplement(broj, 1);
     }
 
