@@ -33,11 +33,11 @@ internal partial class Module1 {
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* ConstructString(std.u* self, std.u* other);
+    public static extern unsafe std.basic_string* ConstructString(std.basic_string* self, std.basic_string* other);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte* GetStringChars(std.u* self);
+    public static extern unsafe sbyte* GetStringChars(std.basic_string* self);
     
     [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -69,7 +69,7 @@ internal partial class Module1 {
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* ConstructString(std.u* self, sbyte* text);
+    public static extern unsafe std.basic_string* ConstructString(std.basic_string* self, sbyte* text);
     
     [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -80,7 +80,7 @@ internal partial class Module1 {
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* AssignString(std.u* self, std.u* other);
+    public static extern unsafe std.basic_string* AssignString(std.basic_string* self, std.basic_string* other);
     
     [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -134,59 +134,59 @@ internal partial class Module1 {
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.ay* ApplyStreamManipulator(std.ay* stream);
+    public static extern unsafe std.basic_ostream* ApplyStreamManipulator(std.basic_ostream* stream);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* AssignString(std.u* self, sbyte* text);
+    public static extern unsafe std.basic_string* AssignString(std.basic_string* self, sbyte* text);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void ResetString(std.u* self);
+    public static extern unsafe void ResetString(std.basic_string* self);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void SetStreamState(std.aw* stream, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
+    public static extern unsafe void SetStreamState(std.basic_ios* stream, int state, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool reraise);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.am* GetStreamBuffer(std.aw* stream);
+    public static extern unsafe std.basic_streambuf* GetStreamBuffer(std.basic_ios* stream);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.ay* WriteDouble(std.ay* stream, double value);
+    public static extern unsafe std.basic_ostream* WriteDouble(std.basic_ostream* stream, double value);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.ay* FlushStream(std.ay* stream);
+    public static extern unsafe std.basic_ostream* FlushStream(std.basic_ostream* stream);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe int PutBufferChar(std.am* buffer, sbyte character);
+    public static extern unsafe int PutBufferChar(std.basic_streambuf* buffer, sbyte character);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void LockBuffer(std.am* buffer);
+    public static extern unsafe void LockBuffer(std.basic_streambuf* buffer);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe sbyte GetFillChar(std.aw* stream);
+    public static extern unsafe sbyte GetFillChar(std.basic_ios* stream);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void UnlockBuffer(std.am* buffer);
+    public static extern unsafe void UnlockBuffer(std.basic_streambuf* buffer);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.ay* GetTiedStream(std.aw* stream);
+    public static extern unsafe std.basic_ostream* GetTiedStream(std.basic_ios* stream);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe void FinishStreamOutput(std.ay* stream);
+    public static extern unsafe void FinishStreamOutput(std.basic_ostream* stream);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe int PutBufferChars(std.am* buffer, sbyte* text, int count);
+    public static extern unsafe int PutBufferChars(std.basic_streambuf* buffer, sbyte* text, int count);
     
     [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -195,19 +195,19 @@ internal partial class Module1 {
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* ConcatStrings(std.u* result, std.u* left, sbyte* right);
+    public static extern unsafe std.basic_string* ConcatStrings(std.basic_string* result, std.basic_string* left, sbyte* right);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* ConcatStrings(std.u* result, std.u* left, std.u* right);
+    public static extern unsafe std.basic_string* ConcatStrings(std.basic_string* result, std.basic_string* left, std.basic_string* right);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* AppendString(std.u* self, std.u* other);
+    public static extern unsafe std.basic_string* AppendString(std.basic_string* self, std.basic_string* other);
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* AppendString(std.u* self, sbyte* text);
+    public static extern unsafe std.basic_string* AppendString(std.basic_string* self, sbyte* text);
     
     [System.Runtime.InteropServices.DllImport("msvcr80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
@@ -215,7 +215,7 @@ internal partial class Module1 {
     
     [System.Runtime.InteropServices.DllImport("msvcp80.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    public static extern unsafe std.u* ConcatStrings(std.u* result, sbyte* left, std.u* right);
+    public static extern unsafe std.basic_string* ConcatStrings(std.basic_string* result, sbyte* left, std.basic_string* right);
 
     [System.Security.SuppressUnmanagedCodeSecurity, System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     public static extern unsafe void* _getFiberPtrId();
@@ -235,13 +235,13 @@ internal partial class Module1 {
     internal static int ExitGuard;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State DllMainProgress;
+    internal static CrtImplementationDetails.Progress.State DllMainProgress;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool ShutdownRequested;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State VcclritProgress;
+    internal static CrtImplementationDetails.Progress.State VcclritProgress;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int ExitHookState;
@@ -311,38 +311,38 @@ internal partial class Module1 {
     
     internal static void ResetStartupProgress()
     {
-        StartupProgress = b.Progress.State.Uninitialized;
+        StartupProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
     
     internal static void ResetVcclritProgress()
     {
-        VcclritProgress = b.Progress.State.Uninitialized;
+        VcclritProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State StartupProgress;
+    internal static CrtImplementationDetails.Progress.State StartupProgress;
     
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State ExitProgress;
+    internal static CrtImplementationDetails.Progress.State ExitProgress;
     
     internal static void ResetExitProgress()
     {
-        ExitProgress = b.Progress.State.Uninitialized;
+        ExitProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
     
     internal static void ResetDllMainProgress()
     {
-        DllMainProgress = b.Progress.State.Uninitialized;
+        DllMainProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static unsafe void ReportDefaultDomainInitFailure(b.LanguageSupport* support)
+    internal static unsafe void ReportDefaultDomainInitFailure(CrtImplementationDetails.LanguageSupport* support)
     {
         SetNativeMessage((NativeCell*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         ll();
     }
     
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadHandlers(b.LanguageSupport* support)
+    internal static unsafe void RegisterUnloadHandlers(CrtImplementationDetails.LanguageSupport* support)
     {
         SetNativeMessage((NativeCell*)support, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(OnAppDomainExit));
@@ -384,7 +384,7 @@ internal partial class Module1 {
     
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void CompleteFailedStartup(b.LanguageSupport* support, System.Exception innerException)
+    internal static unsafe void CompleteFailedStartup(CrtImplementationDetails.LanguageSupport* support, System.Exception innerException)
     {
         try
         {
@@ -407,7 +407,7 @@ internal partial class Module1 {
     
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void InitializeNativeModule(b.LanguageSupport* support)
+    internal static unsafe void InitializeNativeModule(CrtImplementationDetails.LanguageSupport* support)
     {
         bool counted = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
@@ -443,13 +443,13 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe b.LanguageSupport* AllocateNativeHandle(b.LanguageSupport* support)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* AllocateNativeHandle(CrtImplementationDetails.LanguageSupport* support)
     {
         AllocGcHandleAt((NativeCell*)support);
         return support;
     }
     
-    internal static unsafe void ReleaseNativeHandle(b.LanguageSupport* support)
+    internal static unsafe void ReleaseNativeHandle(CrtImplementationDetails.LanguageSupport* support)
     {
         FreeGcHandleAt((NativeCell*)support);
     }
@@ -555,7 +555,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -571,12 +571,12 @@ internal partial class Module1 {
 
     internal static unsafe sbyte* GetLogicErrorMessage(std.logic_error* error)
     {
-        return GetStringChars((std.u*)((byte*)error + 12));
+        return GetStringChars((std.basic_string*)((byte*)error + 12));
     }
     
     internal static unsafe sbyte* GetRuntimeErrorMessage(std.runtime_error* error)
     {
-        return GetStringChars((std.u*)((byte*)error + 12));
+        return GetStringChars((std.basic_string*)((byte*)error + 12));
     }
 
     [System.STAThread]
@@ -667,7 +667,7 @@ internal partial class Module1 {
     
     internal static unsafe SignedNumber* AssignSigned(SignedNumber* target, SignedNumber* source)
     {
-        AssignString((std.u*)target, (std.u*)source);
+        AssignString((std.basic_string*)target, (std.basic_string*)source);
         NeoznaceniBroj* targetMagnitude = (NeoznaceniBroj*)((byte*)target + 28);
         NeoznaceniBroj* sourceMagnitude = (NeoznaceniBroj*)((byte*)source + 28);
         CopyDigits((DigitArray*)((byte*)targetMagnitude + 4), (DigitArray*)((byte*)sourceMagnitude + 4));
@@ -678,7 +678,7 @@ internal partial class Module1 {
     
     internal static unsafe PotpuniKomplement* AssignComplement(PotpuniKomplement* target, PotpuniKomplement* source)
     {
-        AssignString((std.u*)target, (std.u*)source);
+        AssignString((std.basic_string*)target, (std.basic_string*)source);
         NeoznaceniBroj* targetMagnitude = (NeoznaceniBroj*)((byte*)target + 28);
         NeoznaceniBroj* sourceMagnitude = (NeoznaceniBroj*)((byte*)source + 28);
         CopyDigits((DigitArray*)((byte*)targetMagnitude + 4), (DigitArray*)((byte*)sourceMagnitude + 4));
@@ -732,7 +732,7 @@ internal partial class Module1 {
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsSentryOk(std.ay.sentry* sentry)
+    internal static unsafe bool IsSentryOk(std.basic_ostream.sentry* sentry)
     {
         return (byte)(*(byte*)((byte*)sentry + 4) != 0 ? 1 : 0) != 0;
     }
@@ -834,7 +834,7 @@ internal partial class Module1 {
 
     internal static unsafe void DestroySigned(SignedNumber* number)
     {
-        DestroyString((std.u*)number);
+        DestroyString((std.basic_string*)number);
         FreeDigits((DigitArray*)((byte*)number + 32));
         FreeDigits((DigitArray*)((byte*)number + 44));
     }
@@ -842,7 +842,7 @@ internal partial class Module1 {
     internal static unsafe SignedNumber* CreateSigned(int bits)
     {
         SignedNumber* number = (SignedNumber*)@new(52);
-        ConstructString((std.u*)number);
+        ConstructString((std.basic_string*)number);
         *(long*)((byte*)number + 32) = 0;
         *(long*)((byte*)number + 44) = 0;
         SetUnsignedLength((NeoznaceniBroj*)((byte*)number + 28), bits - 1);
@@ -853,7 +853,7 @@ internal partial class Module1 {
     internal static unsafe PotpuniKomplement* CreateComplement(int bits)
     {
         PotpuniKomplement* number = (PotpuniKomplement*)@new(44);
-        ConstructString((std.u*)number);
+        ConstructString((std.basic_string*)number);
         *(long*)((byte*)number + 32) = 0;
         SetUnsignedLength((NeoznaceniBroj*)((byte*)number + 28), bits);
         return number;
@@ -861,7 +861,7 @@ internal partial class Module1 {
 
     internal static unsafe void* DeleteComplement(PotpuniKomplement* number, uint flags)
     {
-        DestroyString((std.u*)number);
+        DestroyString((std.basic_string*)number);
         FreeDigits((DigitArray*)((byte*)number + 32));
         if ((flags & 1) != 0)
         {
@@ -887,7 +887,7 @@ internal partial class Module1 {
         return System.Convert.ToString(value, 2).PadLeft(64, value < 0 ? '1' : '0').Substring(64 - width);
     }
 
-    internal static unsafe void WriteSteps(std.u* steps, string text)
+    internal static unsafe void WriteSteps(std.basic_string* steps, string text)
     {
         ResizeString(steps, (uint)text.Length);
         for (int i = 0; i < text.Length; i++)
@@ -923,7 +923,7 @@ internal partial class Module1 {
         SetUnsignedLength((NeoznaceniBroj*)((byte*)result + 28), 2 * n);
         long product = (accumulator << n) | p;
         SetSignedValue(result, (GetSignedValue(a) < 0) != (GetSignedValue(b) < 0) ? -product : product);
-        WriteSteps((std.u*)result, steps.ToString());
+        WriteSteps((std.basic_string*)result, steps.ToString());
     }
 
     internal static unsafe void DivideSigned(SignedNumber* result, SignedNumber* a, SignedNumber* b, bool modulo)
@@ -963,7 +963,7 @@ internal partial class Module1 {
         {
             SetSignedValue(result, negativeDividend != (GetSignedValue(b) < 0) ? -p : p);
         }
-        WriteSteps((std.u*)result, steps.ToString());
+        WriteSteps((std.basic_string*)result, steps.ToString());
     }
 
     internal static unsafe void DivideComplement(PotpuniKomplement* result, PotpuniKomplement* a, PotpuniKomplement* b, bool modulo)
@@ -1006,7 +1006,7 @@ internal partial class Module1 {
         }
         SetUnsignedLength((NeoznaceniBroj*)((byte*)result + 28), n);
         SetComplementValue(result, (int)(modulo ? accumulator : (dividend < 0) != (m < 0) ? -p : p));
-        WriteSteps((std.u*)result, steps.ToString());
+        WriteSteps((std.basic_string*)result, steps.ToString());
     }
 
     [System.Runtime.CompilerServices.FixedAddressValueType]

@@ -98,7 +98,7 @@ partial class Prozor : Form
 		this.Clear();
 	}
 
-	private unsafe string Konvertuj(std.u* t)
+	private unsafe string Konvertuj(std.basic_string* t)
 	{
 		int num;
 		int num2 = (int)Module1.GetStringLength(t);
@@ -383,7 +383,7 @@ partial class Prozor : Form
 				Module1.DivideSigned(this.Rezultat_ZAp, this.A_ZAp, this.B_ZAp, this.Moduo.Checked);
 			}
 			this.Info.Text = "A = " + this.Opis(this.A_ZAp) + "\nB = " + this.Opis(this.B_ZAp) + "\nA " + this.IzvrsiOperaciju.Text + " B = " + this.Opis(this.Rezultat_ZAp);
-			postupak = this.Konvertuj((std.u*)this.Rezultat_ZAp);
+			postupak = this.Konvertuj((std.basic_string*)this.Rezultat_ZAp);
 		}
 		else
 		{
@@ -391,7 +391,7 @@ partial class Prozor : Form
 			Module1.SetComplementValue(this.B_PK, (int)b);
 			Module1.DivideComplement(this.Rezultat_PK, this.A_PK, this.B_PK, this.Moduo.Checked);
 			this.Info.Text = "A = " + this.Opis(this.A_PK) + "\nB = " + this.Opis(this.B_PK) + "\nA " + this.IzvrsiOperaciju.Text + " B = " + this.Opis(this.Rezultat_PK);
-			postupak = this.Konvertuj((std.u*)this.Rezultat_PK);
+			postupak = this.Konvertuj((std.basic_string*)this.Rezultat_PK);
 		}
 		this.PripremiIspis(this.PostupakZaPrikaz, postupak);
 		this.BrojacIspisa = 0;

@@ -6,7 +6,7 @@
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 	internal struct LanguageSupport { }
@@ -61,7 +61,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void lz(b.LanguageSupport* support)
+	internal static unsafe void lz(CrtImplementationDetails.LanguageSupport* support)
 	{
 		ll();
 		et = true;

@@ -9,7 +9,7 @@ using Microsoft.VisualC;
 namespace std
 {
 	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct u { }
+	internal struct basic_string { }
 
 	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 	internal struct exception { }
@@ -21,17 +21,17 @@ namespace std
 	internal struct ios_base { }
 
 	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-	internal struct ay
+	internal struct basic_ostream
 	{
 		[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 		internal struct sentry { }
 	}
 
 	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-	internal struct aw { }
+	internal struct basic_ios { }
 
 	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
-	internal struct am { }
+	internal struct basic_streambuf { }
 
 	[NativeCppClass, MiscellaneousBits(64), DebugInfoInPDB]
 	internal struct logic_error { }
@@ -42,20 +42,20 @@ namespace std
 
 internal partial class Module1
 {
-	public static unsafe std.u* ConstructString(std.u* self)
+	public static unsafe std.basic_string* ConstructString(std.basic_string* self)
 	{
 		*(System.IntPtr*)self = System.IntPtr.Zero;
 		*(uint*)((byte*)self + 8) = 0;
 		return self;
 	}
 
-	public static unsafe void DestroyString(std.u* self)
+	public static unsafe void DestroyString(std.basic_string* self)
 	{
 		Marshal.FreeHGlobal(*(System.IntPtr*)self);
 		ConstructString(self);
 	}
 
-	public static unsafe void ResizeString(std.u* self, uint size)
+	public static unsafe void ResizeString(std.basic_string* self, uint size)
 	{
 		uint length = GetStringLength(self);
 		System.IntPtr text = Marshal.AllocHGlobal((int)size + 1);
@@ -68,12 +68,12 @@ internal partial class Module1
 		*(uint*)((byte*)self + 8) = size;
 	}
 
-	public static unsafe uint GetStringLength(std.u* self)
+	public static unsafe uint GetStringLength(std.basic_string* self)
 	{
 		return *(uint*)((byte*)self + 8);
 	}
 
-	public static unsafe sbyte* GetStringCharAt(std.u* self, uint index)
+	public static unsafe sbyte* GetStringCharAt(std.basic_string* self, uint index)
 	{
 		return (sbyte*)*(System.IntPtr*)self + index;
 	}
