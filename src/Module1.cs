@@ -285,13 +285,13 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNativeStartupPending()
     {
-        return (byte)((byte)((byte)(lh() ? 1 : 0) != 0 && (byte)(es ? 1 : 0) == 0 || (byte)(li() ? 1 : 0) != 0 && (byte)(eu ? 1 : 0) == 0 && __native_startup_state == __enative_startup_state.__uninitialized ? 1 : 0) != 0 ? 1 : 0) != 0;
+        return (byte)((byte)((byte)(HasPerProcessInitializers() ? 1 : 0) != 0 && (byte)(PerProcessInitialized ? 1 : 0) == 0 || (byte)(HasNativeInitializers() ? 1 : 0) != 0 && (byte)(NativeStartupDone ? 1 : 0) == 0 && __native_startup_state == __enative_startup_state.__uninitialized ? 1 : 0) != 0 ? 1 : 0) != 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNativeInitialized()
     {
-        return (byte)(et ? 1 : 0) != 0;
+        return (byte)(NativeInitialized ? 1 : 0) != 0;
     }
     
     internal static void ResetExitHookState()
@@ -338,7 +338,7 @@ internal partial class Module1 {
     internal static unsafe void ReportDefaultDomainInitFailure(CrtImplementationDetails.LanguageSupport* support)
     {
         SetNativeMessage((NativeCell*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        ll();
+        InitializeDefaultAppDomain();
     }
     
     [System.Diagnostics.DebuggerStepThrough]
@@ -356,14 +356,14 @@ internal partial class Module1 {
     internal static unsafe int ShutdownNativeRuntime(void* cookie)
     {
         _exit_callback();
-        es = false;
-        if (fd)
+        PerProcessInitialized = false;
+        if (CrtInitialized)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            fd = false;
+            CrtInitialized = false;
         }
-        eu = false;
+        NativeStartupDone = false;
         return 0;
     }
     
@@ -373,11 +373,11 @@ internal partial class Module1 {
     {
         if (ExitHookState != 0 && System.Threading.Interlocked.Exchange(ref ExitGuard, 1) == 0)
         {
-            bool isLastUser = (byte)(System.Threading.Interlocked.Decrement(ref ev) == 0 ? 1 : 0) != 0;
+            bool isLastUser = (byte)(System.Threading.Interlocked.Decrement(ref ModuleUserCount) == 0 ? 1 : 0) != 0;
             _app_exit_callback();
             if ((byte)(isLastUser ? 1 : 0) != 0)
             {
-                mc();
+                ShutdownModule();
             }
         }
     }
@@ -388,11 +388,11 @@ internal partial class Module1 {
     {
         try
         {
-            bool isLastUser = (byte)(System.Threading.Interlocked.Decrement(ref ev) == 0 ? 1 : 0) != 0;
+            bool isLastUser = (byte)(System.Threading.Interlocked.Decrement(ref ModuleUserCount) == 0 ? 1 : 0) != 0;
             RunAppExitCallback();
             if (isLastUser)
             {
-                mc();
+                ShutdownModule();
             }
         }
         catch (System.Exception exception)
@@ -420,10 +420,10 @@ internal partial class Module1 {
             }
             finally
             {
-                System.Threading.Interlocked.Increment(ref ev);
+                System.Threading.Interlocked.Increment(ref ModuleUserCount);
                 counted = true;
             }
-            lz(support);
+            InitializeLanguageSupport(support);
         }
         catch (System.Exception exception)
         {
@@ -489,18 +489,18 @@ internal partial class Module1 {
 
     internal static unsafe void RegisterAppDomainAtExit()
     {
-        _atexit_m_appdomain((delegate*<void>)(&ms));
+        _atexit_m_appdomain((delegate*<void>)(&AppDomainAtExit));
     }
     
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool EnsureExitListReady()
     {
-        if (!mo())
+        if (!IsExitListReady())
         {
-            mn();
+            PrepareExitList();
         }
-        return mo();
+        return IsExitListReady();
     }
     
     [System.Diagnostics.DebuggerStepThrough]
@@ -511,9 +511,9 @@ internal partial class Module1 {
         if (EnsureExitListReady() == expected)
         {
             System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            fl = (delegate*<void>*)memory.ToPointer();
-            fk = fl;
-            fj = 32;
+            __onexitbegin_m = (delegate*<void>*)memory.ToPointer();
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32;
             result = 1;
         }
         return result;
@@ -537,7 +537,7 @@ internal partial class Module1 {
     internal static unsafe void StoreGcHandle(GcHandleSlot* slot, object value)
     {
         *(int*)slot = 0;
-        na(slot, value);
+        AllocGcHandleInSlot(slot, value);
     }
     
     [System.Diagnostics.DebuggerStepThrough]

@@ -38,54 +38,54 @@ internal partial class Module1
 	internal static uint __native_dllmain_reason = uint.MaxValue;
 	internal static uint __native_vcclrit_reason = uint.MaxValue;
 	internal static __enative_startup_state __native_startup_state;
-	internal static bool es;
-	internal static bool eu;
-	internal static bool et;
-	internal static bool fd;
-	internal static int ev;
-	internal static unsafe delegate*<void>* fl;
-	internal static unsafe delegate*<void>* fk;
-	internal static uint fj;
+	internal static bool PerProcessInitialized;
+	internal static bool NativeStartupDone;
+	internal static bool NativeInitialized;
+	internal static bool CrtInitialized;
+	internal static int ModuleUserCount;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
+	internal static unsafe delegate*<void>* __onexitend_m;
+	internal static uint __exit_list_size_m;
 
-	internal static bool lh()
+	internal static bool HasPerProcessInitializers()
 	{
 		return false;
 	}
 
-	internal static bool li()
+	internal static bool HasNativeInitializers()
 	{
 		return false;
 	}
 
-	internal static void ll()
+	internal static void InitializeDefaultAppDomain()
 	{
 	}
 
-	internal static unsafe void lz(CrtImplementationDetails.LanguageSupport* support)
+	internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* support)
 	{
-		ll();
-		et = true;
+		InitializeDefaultAppDomain();
+		NativeInitialized = true;
 	}
 
-	internal static unsafe void mc()
+	internal static unsafe void ShutdownModule()
 	{
 		ShutdownNativeRuntime(null);
 	}
 
-	internal static void ms()
+	internal static void AppDomainAtExit()
 	{
 	}
 
-	internal static bool mo()
+	internal static bool IsExitListReady()
 	{
 		return true;
 	}
 
-	internal static void mn()
+	internal static void PrepareExitList()
 	{
 	}
 
-	internal static unsafe void na(GcHandleSlot* slot, object value)
+	internal static unsafe void AllocGcHandleInSlot(GcHandleSlot* slot, object value)
 	{
 		*(int*)slot = (int)(System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(value);
 	}
@@ -97,7 +97,7 @@ internal partial class Module1
 
 	internal static unsafe void _exit_callback()
 	{
-		RunExitList(fl, fk);
+		RunExitList(__onexitbegin_m, __onexitend_m);
 	}
 
 	private static unsafe void RunExitList(delegate*<void>* begin, delegate*<void>* end)
