@@ -98,22 +98,21 @@ partial class Prozor : Form
 		this.Clear();
 	}
 
-	private unsafe string Konvertuj(std.basic_string* t)
+	private unsafe string Konvertuj(std.basic_string* tekst)
 	{
-		int num;
-		int num2 = (int)Module1.GetStringLength(t);
-		StringBuilder stringBuilder = new StringBuilder(num2 << 1);
-		stringBuilder.Length = num2;
-		num = 0;
-		if (0 < num2)
+		int duzina = (int)Module1.GetStringLength(tekst);
+		StringBuilder stringBuilder = new StringBuilder(duzina << 1);
+		stringBuilder.Length = duzina;
+		int i = 0;
+		if (0 < duzina)
 		{
 			do
 			{
-				sbyte* znak = Module1.GetStringCharAt(t, (uint)num);
-				stringBuilder[num] = (char)(*znak);
-				num++;
+				sbyte* znak = Module1.GetStringCharAt(tekst, (uint)i);
+				stringBuilder[i] = (char)(*znak);
+				i++;
 			}
-			while (num < num2);
+			while (i < duzina);
 		}
 		return stringBuilder.ToString();
 	}
@@ -123,11 +122,10 @@ partial class Prozor : Form
 		this.OsnovnaInformacije.Text = "";
 		if (this.ZAp)
 		{
-			int num = *(int*)((byte*)this.A_ZAp + 40);
-			double num2 = Module1.IntegerPower(2.0, num);
-			double num3 = 1.0 - num2;
-			double num4 = num2 - 1.0;
-			int num5 = num;
+			int duzina = *(int*)((byte*)this.A_ZAp + 40);
+			double stepen = Module1.IntegerPower(2.0, duzina);
+			double min = 1.0 - stepen;
+			double max = stepen - 1.0;
 			this.OsnovnaInformacije.Text = string.Concat(new object[]
 			{
 				string.Concat(new object[]
@@ -135,22 +133,21 @@ partial class Prozor : Form
 					string.Concat(new object[]
 					{
 						"Nacin zapisivanja:\nZnak a apsolutna vrednost\nVelicina = ",
-						num5 + 1,
+						duzina + 1,
 						" BITA\nMin = "
 					}),
-					num3,
+					min,
 					"\nMax = "
 				}),
-				num4,
+				max,
 				"\nDozvoljene operacije: X(množenje),\n \\(Deljenje), M(moduo ili ostatak)."
 			});
 			return;
 		}
-		int num6 = *(int*)((byte*)this.A_PK + 40);
-		double num7 = Module1.IntegerPower(2.0, num6 - 1);
-		double num8 = num7 - 1.0;
-		double num9 = -num7;
-		int num10 = num6;
+		int velicina = *(int*)((byte*)this.A_PK + 40);
+		double polovina = Module1.IntegerPower(2.0, velicina - 1);
+		double najveci = polovina - 1.0;
+		double najmanji = -polovina;
 		this.OsnovnaInformacije.Text = string.Concat(new object[]
 		{
 			string.Concat(new object[]
@@ -158,44 +155,43 @@ partial class Prozor : Form
 				string.Concat(new object[]
 				{
 					"Nacin zapisivanja:\nPotpuni komplement\nVelicina = ",
-					num10,
+					velicina,
 					" BITA\nMin = "
 				}),
-				num9,
+				najmanji,
 				"\nMax = "
 			}),
-			num8,
+			najveci,
 			"\nDozvoljene operacije: \\(Deljenje),\n M(moduo ili ostatak)."
 		});
 	}
 
-	private void PripremiIspis(StringCollection t, string akumulacija)
+	private void PripremiIspis(StringCollection redovi, string akumulacija)
 	{
-		int num = 1;
-		t.Clear();
+		int redniBroj = 1;
+		redovi.Clear();
 		int length = akumulacija.Length;
-		int num2 = 0;
+		int i = 0;
 		string text = "0 ";
 		if (0 < length)
 		{
 			do
 			{
-				if (akumulacija[num2] == '\n')
+				if (akumulacija[i] == '\n')
 				{
-					t.Add(text);
-					int redniBroj = num;
-					num = redniBroj + 1;
+					redovi.Add(text);
 					text = redniBroj.ToString() + " ";
+					redniBroj++;
 				}
 				else
 				{
-					text += akumulacija[num2];
+					text += akumulacija[i];
 				}
-				num2++;
+				i++;
 			}
-			while (num2 < length);
+			while (i < length);
 		}
-		t.Add(text);
+		redovi.Add(text);
 	}
 
 	private void Init()
@@ -347,7 +343,7 @@ partial class Prozor : Form
 
 	private void Sledeca_Clicked(object sender, EventArgs e)
 	{
-		this.Pr(this.PostupakZaPrikaz);
+		this.Ispisi(this.PostupakZaPrikaz);
 	}
 
 	private unsafe void IzvrsiOperaciju_Clicked(object sender, EventArgs e)
@@ -398,7 +394,7 @@ partial class Prozor : Form
 		this.Prikaz.Clear();
 		this.DodajKolone();
 		this.Sledeca.Enabled = !this.CelokupanIspis;
-		this.Pr(this.PostupakZaPrikaz);
+		this.Ispisi(this.PostupakZaPrikaz);
 		this.IzvrsiOperaciju.Enabled = false;
 	}
 
@@ -549,14 +545,14 @@ partial class Prozor : Form
 
 	private void PromenaIspisaHandler(object sender, EventArgs e)
 	{
-		bool flag = false;
+		bool izabranoSve = false;
 		if (sender == this.Sve && !this.Sve.Checked)
 		{
 			this.Sve.Checked = true;
 			this.CelokupanIspis = true;
 			this.Koraci.Checked = false;
 			this.Sledeca.Enabled = false;
-			flag = true;
+			izabranoSve = true;
 		}
 		if (sender == this.Koraci && !this.Koraci.Checked)
 		{
@@ -565,53 +561,46 @@ partial class Prozor : Form
 			this.Koraci.Checked = true;
 			this.Sledeca.Enabled = true;
 		}
-		else if (!flag)
+		else if (!izabranoSve)
 		{
 			return;
 		}
 		this.IzvrsiOperaciju.Enabled = true;
 	}
 
-	private void Pr(StringCollection t)
+	private void Ispisi(StringCollection redovi)
 	{
-		int num;
+		int komentar;
 		if (!this.Mnozenje.Checked)
 		{
-			num = 4;
+			komentar = 4;
 		}
 		else
 		{
-			num = 5;
+			komentar = 5;
 		}
-		if (this.BrojacIspisa < t.Count - 1)
+		if (this.BrojacIspisa < redovi.Count - 1)
 		{
-			int num2 = num + 1;
 			while (true)
 			{
-				char[] separator = new char[]
-				{
-					' '
-				};
-				int indeks = this.BrojacIspisa;
-				this.BrojacIspisa = indeks + 1;
-				string[] array = t[indeks].Split(separator);
-				int num3 = num2;
-				if (num3 < array.Length)
+				string[] polja = redovi[this.BrojacIspisa++].Split(' ');
+				int i = komentar + 1;
+				if (i < polja.Length)
 				{
 					do
 					{
-						array[num] = array[num] + " " + array[num3];
-						num3++;
+						polja[komentar] = polja[komentar] + " " + polja[i];
+						i++;
 					}
-					while (num3 < array.Length);
+					while (i < polja.Length);
 				}
-				ListViewItem listViewItem = new ListViewItem(array);
+				ListViewItem listViewItem = new ListViewItem(polja);
 				listViewItem.UseItemStyleForSubItems = true;
 				listViewItem.Font = new Font("Lucida Console", 11f);
 				this.Prikaz.Items.Add(listViewItem);
 				if (this.CelokupanIspis)
 				{
-					if (this.BrojacIspisa < t.Count - 1)
+					if (this.BrojacIspisa < redovi.Count - 1)
 					{
 						continue;
 					}
@@ -619,7 +608,7 @@ partial class Prozor : Form
 				}
 				break;
 			}
-			if (this.BrojacIspisa == t.Count - 1)
+			if (this.BrojacIspisa == redovi.Count - 1)
 			{
 				this.Sledeca.Enabled = false;
 				MessageBox.Show("Poslednji korak je ispisan.", "Obaveštenje");
