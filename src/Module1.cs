@@ -249,31 +249,31 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllMainReasonSet()
     {
-        return (byte)(__native_dllmain_reason != uint.MaxValue ? 1 : 0) != 0;
+        return __native_dllmain_reason != uint.MaxValue;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllProcessAttach()
     {
-        return (byte)(__native_dllmain_reason == 1 ? 1 : 0) != 0;
+        return __native_dllmain_reason == 1;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDllProcessDetach()
     {
-        return (byte)(__native_dllmain_reason == 0 ? 1 : 0) != 0;
+        return __native_dllmain_reason == 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsVcclritReasonSet()
     {
-        return (byte)(__native_vcclrit_reason != uint.MaxValue ? 1 : 0) != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool CanRunNativeInit()
     {
-        return (byte)((byte)(__native_dllmain_reason != uint.MaxValue ? 1 : 0) == 0 || (byte)(__native_vcclrit_reason != uint.MaxValue ? 1 : 0) != 0 || (byte)((byte)(__native_dllmain_reason == 1 ? 1 : 0) == 0 && (byte)(__native_dllmain_reason == 0 ? 1 : 0) == 0 ? 1 : 0) != 0 ? 1 : 0) != 0;
+        return __native_dllmain_reason == uint.MaxValue || __native_vcclrit_reason != uint.MaxValue || __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
     }
 
     internal static unsafe int KeepCookieAlive(void* cookie)
@@ -285,13 +285,13 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNativeStartupPending()
     {
-        return (byte)((byte)((byte)(HasPerProcessInitializers() ? 1 : 0) != 0 && (byte)(PerProcessInitialized ? 1 : 0) == 0 || (byte)(HasNativeInitializers() ? 1 : 0) != 0 && (byte)(NativeStartupDone ? 1 : 0) == 0 && __native_startup_state == __enative_startup_state.__uninitialized ? 1 : 0) != 0 ? 1 : 0) != 0;
+        return HasPerProcessInitializers() && !PerProcessInitialized || HasNativeInitializers() && !NativeStartupDone && __native_startup_state == __enative_startup_state.__uninitialized;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNativeInitialized()
     {
-        return (byte)(NativeInitialized ? 1 : 0) != 0;
+        return NativeInitialized;
     }
     
     internal static void ResetExitHookState()
@@ -373,9 +373,9 @@ internal partial class Module1 {
     {
         if (ExitHookState != 0 && System.Threading.Interlocked.Exchange(ref ExitGuard, 1) == 0)
         {
-            bool isLastUser = (byte)(System.Threading.Interlocked.Decrement(ref ModuleUserCount) == 0 ? 1 : 0) != 0;
+            bool isLastUser = System.Threading.Interlocked.Decrement(ref ModuleUserCount) == 0;
             _app_exit_callback();
-            if ((byte)(isLastUser ? 1 : 0) != 0)
+            if (isLastUser)
             {
                 ShutdownModule();
             }
@@ -388,7 +388,7 @@ internal partial class Module1 {
     {
         try
         {
-            bool isLastUser = (byte)(System.Threading.Interlocked.Decrement(ref ModuleUserCount) == 0 ? 1 : 0) != 0;
+            bool isLastUser = System.Threading.Interlocked.Decrement(ref ModuleUserCount) == 0;
             RunAppExitCallback();
             if (isLastUser)
             {
@@ -401,7 +401,7 @@ internal partial class Module1 {
         }
         catch
         {
-            ThrowNestedModuleLoadException(innerException, (System.Exception)null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
     
@@ -457,7 +457,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe NativeCell* AllocGcHandleAt(NativeCell* cell)
     {
-        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(int*)cell = (int)handle.ToPointer();
         return cell;
     }
@@ -465,8 +465,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeGcHandleAt(NativeCell* cell)
     {
-        nint handlePointer = new System.IntPtr(*(int*)cell);
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)cell);
         handle.Free();
         *(int*)cell = 0;
     }
@@ -474,22 +473,20 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe NativeCell* SetNativeMessage(NativeCell* cell, string message)
     {
-        nint handlePointer = new System.IntPtr(*(int*)cell);
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)cell);
         handle.Target = message;
         return cell;
     }
     
     internal static unsafe string GetNativeMessage(NativeCell* cell)
     {
-        nint handlePointer = new System.IntPtr(*(int*)cell);
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)cell);
         return (string)handle.Target;
     }
 
     internal static unsafe void RegisterAppDomainAtExit()
     {
-        _atexit_m_appdomain((delegate*<void>)(&AppDomainAtExit));
+        _atexit_m_appdomain(&AppDomainAtExit);
     }
     
     [System.Diagnostics.DebuggerStepThrough]
@@ -506,9 +503,8 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        bool expected = true;
         int result = 0;
-        if (EnsureExitListReady() == expected)
+        if (EnsureExitListReady())
         {
             System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_m = (delegate*<void>*)memory.ToPointer();
@@ -522,8 +518,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool expected = true;
-        if (EnsureExitListReady() == expected)
+        if (EnsureExitListReady())
         {
             System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)memory.ToPointer();
@@ -546,8 +541,7 @@ internal partial class Module1 {
         uint handleValue = (uint)(*(int*)slot);
         if (handleValue != 0)
         {
-            nint handlePointer = new System.IntPtr(handleValue);
-            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(handlePointer);
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(handleValue));
         }
         return null;
     }
@@ -587,7 +581,7 @@ internal partial class Module1 {
 
     internal static int WinMain()
     {
-        System.Windows.Forms.Application.Run((System.Windows.Forms.Form)new Prozor());
+        System.Windows.Forms.Application.Run(new Prozor());
         return 1;
     }
     
@@ -734,7 +728,7 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsSentryOk(std.basic_ostream.sentry* sentry)
     {
-        return (byte)(*(byte*)((byte*)sentry + 4) != 0 ? 1 : 0) != 0;
+        return *(byte*)((byte*)sentry + 4) != 0;
     }
 
     internal static unsafe void* DeleteSigned(SignedNumber* number, uint flags)
@@ -742,9 +736,9 @@ internal partial class Module1 {
         DestroySigned(number);
         if ((flags & 1) != 0)
         {
-            delete((void*)number);
+            delete(number);
         }
-        return (void*)number;
+        return number;
     }
     
     internal static double abs(double _X)
@@ -841,7 +835,7 @@ internal partial class Module1 {
 
     internal static unsafe SignedNumber* CreateSigned(int bits)
     {
-        SignedNumber* number = (SignedNumber*)@new(52);
+        SignedNumber* number = (SignedNumber*)@new((uint)sizeof(SignedNumber));
         ConstructString((std.basic_string*)number);
         *(long*)((byte*)number + 32) = 0;
         *(long*)((byte*)number + 44) = 0;
@@ -852,7 +846,7 @@ internal partial class Module1 {
 
     internal static unsafe PotpuniKomplement* CreateComplement(int bits)
     {
-        PotpuniKomplement* number = (PotpuniKomplement*)@new(44);
+        PotpuniKomplement* number = (PotpuniKomplement*)@new((uint)sizeof(PotpuniKomplement));
         ConstructString((std.basic_string*)number);
         *(long*)((byte*)number + 32) = 0;
         SetUnsignedLength((NeoznaceniBroj*)((byte*)number + 28), bits);
@@ -865,9 +859,9 @@ internal partial class Module1 {
         FreeDigits((DigitArray*)((byte*)number + 32));
         if ((flags & 1) != 0)
         {
-            delete((void*)number);
+            delete(number);
         }
-        return (void*)number;
+        return number;
     }
 
     internal static unsafe void SetSignedValue(SignedNumber* number, long value)
